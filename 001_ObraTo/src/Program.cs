@@ -1,0 +1,27 @@
+using System;
+using System.Windows.Forms;
+
+
+namespace ObraTo
+{
+    static class Program
+    {
+
+        /// <summary>
+        /// 应用程序的主入口点。
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            
+            Application.EnableVisualStyles();
+            // Must run before any form is created, or it throws InvalidOperationException.
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(new FrmMain());
+        }
+
+
+
+
+    }
+}

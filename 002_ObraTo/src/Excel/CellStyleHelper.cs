@@ -1,0 +1,108 @@
+using System;
+using NPOI.HSSF.UserModel;
+using NPOI.SS.UserModel;
+
+namespace ObraTo.Excel
+{
+    /// <summary>
+    /// Builds one set of shared styles per workbook; the .xls format limits how many styles it can
+    /// hold, so one instance is created per export instead of per cell.
+    /// </summary>
+    public class CellStyleHelper
+{
+  private HSSFWorkbook _workbook;
+  private ICellStyle _doubleCellStyle;
+  private ICellStyle _redStringCellStyle;
+  private ICellStyle _redDoubleCellStyle;
+  private ICellStyle _redPersentCellStyle;
+  private ICellStyle _blueStringCellStyle;
+  private ICellStyle _blueDoubleCellStyle;
+  private ICellStyle _bluePersentCellStyle;
+
+  public CellStyleHelper(HSSFWorkbook workbook)
+  {
+    this._workbook = workbook;
+    IFont font1 = this._workbook.CreateFont();
+    // Font colours are palette indexes: 10 is used for the red styles and 12 for the blue ones.
+    font1.Color = (short) 10;
+    IFont font2 = this._workbook.CreateFont();
+    font2.Color = (short) 12;
+    this._doubleCellStyle = this._workbook.CreateCellStyle();
+    // "#,##0.00" gives thousands separators and two decimals, so 12345.6 shows as 12,345.60.
+    this._doubleCellStyle.DataFormat = HSSFDataFormat.GetBuiltinFormat("#,##0.00");
+    this._redStringCellStyle = this._workbook.CreateCellStyle();
+    this._redStringCellStyle.SetFont(font1);
+    this._redDoubleCellStyle = this._workbook.CreateCellStyle();
+    this._redDoubleCellStyle.DataFormat = HSSFDataFormat.GetBuiltinFormat("#,##0.00");
+    this._redDoubleCellStyle.SetFont(font1);
+    this._redPersentCellStyle = this._workbook.CreateCellStyle();
+    // "0%" rounds to whole percentages, so 0.025 shows as 3%.
+    this._redPersentCellStyle.DataFormat = HSSFDataFormat.GetBuiltinFormat("0%");
+    this._redPersentCellStyle.SetFont(font1);
+    this._blueStringCellStyle = this._workbook.CreateCellStyle();
+    this._blueStringCellStyle.SetFont(font2);
+    this._blueDoubleCellStyle = this._workbook.CreateCellStyle();
+    this._blueDoubleCellStyle.SetFont(font2);
+    this._blueDoubleCellStyle.DataFormat = HSSFDataFormat.GetBuiltinFormat("#,##0.00");
+    this._bluePersentCellStyle = this._workbook.CreateCellStyle();
+    this._bluePersentCellStyle.DataFormat = HSSFDataFormat.GetBuiltinFormat("0%");
+    this._bluePersentCellStyle.SetFont(font2);
+  }
+
+  public ICellStyle Double
+  {
+    get
+    {
+      return this._doubleCellStyle;
+    }
+  }
+
+  public ICellStyle RedString
+  {
+    get
+    {
+      return this._redStringCellStyle;
+    }
+  }
+
+  public ICellStyle RedDouble
+  {
+    get
+    {
+      return this._redDoubleCellStyle;
+    }
+  }
+
+  public ICellStyle RedPersent
+  {
+    get
+    {
+      return this._redPersentCellStyle;
+    }
+  }
+
+  public ICellStyle BlueString
+  {
+    get
+    {
+      return this._blueStringCellStyle;
+    }
+  }
+
+  public ICellStyle BlueDouble
+  {
+    get
+    {
+      return this._blueDoubleCellStyle;
+    }
+  }
+
+  public ICellStyle BluePersent
+  {
+    get
+    {
+      return this._bluePersentCellStyle;
+    }
+  }
+}
+}
