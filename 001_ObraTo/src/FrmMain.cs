@@ -173,7 +173,7 @@ namespace ObraTo
 
         private void btnUpdate_Click(object sender, EventArgs e) {
             try {
-                Process.Start("http://www.payroll-tools.example");
+                System.Diagnostics.Process.Start("http://www.payroll-tools.example");
             }
             catch {
             }
@@ -183,21 +183,21 @@ namespace ObraTo
         }
         private void mHelp_Home_Click(object sender, EventArgs e) {
             try {
-                Process.Start("http://www.payroll-tools.example");
+                System.Diagnostics.Process.Start("http://www.payroll-tools.example");
             }
             catch {
             }
         }
         private void label17_Click(object sender, EventArgs e) {
             try {
-                Process.Start("http://www.payroll-tools.example/2016/1279.html");
+                System.Diagnostics.Process.Start("http://www.payroll-tools.example/2016/1279.html");
             }
             catch {
             }
         }
         private void cMenu_Profression_Click(object sender, EventArgs e) {
             try {
-                Process.Start("http://www.payroll-tools.example/2016/1279.html");
+                System.Diagnostics.Process.Start("http://www.payroll-tools.example/2016/1279.html");
             }
             catch {
             }
@@ -213,7 +213,7 @@ namespace ObraTo
                 return;
             }
             if (DialogResult.Yes == MessageBox.Show("软件更新，请下载最新版本！", "软件升级", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk)) {
-                Tools.openPage(this._updateUrl);
+                Tools.OpenWebPage(this._updateUrl);
             }
         }
 
@@ -301,7 +301,7 @@ namespace ObraTo
             // missing.
             string zhuanyong = Path.Combine(Application.StartupPath, "个税精灵批理计算.exe");
             if (File.Exists(zhuanyong)) {
-                SetForegroundWindow(Process.Start(zhuanyong).MainWindowHandle);
+                SetForegroundWindow(System.Diagnostics.Process.Start(zhuanyong).MainWindowHandle);
             }
         }
 

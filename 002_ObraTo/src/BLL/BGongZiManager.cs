@@ -17,10 +17,10 @@ namespace ObraTo.BLL {
     /// </summary>
     public class BGongZiManager {
         /// <summary>
-        /// Any CalcType other than Income or IncomeAT falls through to the tax-to-income mode.
+        /// Any CalcType other than Common or IncomeAT falls through to the tax-to-income mode.
         /// </summary>
         public static List<ObraTo.Model.BGongZiInfo> Calc(DataTable dt, ObraTo.Model.CalcType calcType) {
-            if (calcType == ObraTo.Model.CalcType.Income) return calcIncome(dt);
+            if (calcType == ObraTo.Model.CalcType.Common) return calcIncome(dt);
             else if (calcType == ObraTo.Model.CalcType.IncomeAT) return calcIncomeAT(dt);
             else return calcAntiTax(dt);
         }

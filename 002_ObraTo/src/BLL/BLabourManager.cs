@@ -16,11 +16,11 @@ namespace ObraTo.BLL
     public class BLabourManager
     {
         /// <summary>
-        /// Any CalcType other than Income or IncomeAT is handled as the tax-to-income mode.
+        /// Any CalcType other than Common or IncomeAT is handled as the tax-to-income mode.
         /// </summary>
         public static List<ObraTo.Model.BLabourInfo> Calc(DataTable dt, ObraTo.Model.CalcType calcType)
         {
-            if (calcType == ObraTo.Model.CalcType.Income)
+            if (calcType == ObraTo.Model.CalcType.Common)
                 return calcIncome(dt);
             else if (calcType == ObraTo.Model.CalcType.IncomeAT)
                 return calcIncomeAT(dt);

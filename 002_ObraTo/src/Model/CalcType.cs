@@ -7,6 +7,7 @@ namespace ObraTo.Model
     {
         Common = 0,
         AntiTax = 1,
-        IncomeAT = 2
+        IncomeAT = 2,
+        Reset = 3
     }
 }

@@ -8,8 +8,9 @@ using ZaldaRel.Model;
 using ObraTo.Utils;
 using ObraTo.Model;
 using ObraTo.Process;
+using ObraTo.BLL;
 
-namespace ObraTo.Calc
+namespace ObraTo.Single
 {
 	/// <summary>
 	/// 组合计算(工资和年终奖)
@@ -247,6 +248,18 @@ namespace ObraTo.Calc
 			BothInfo bothInfo = new BothInfo(income, insure, baseLine, ysalary);
 			this.lblDetail.Tag = bothInfo;
 			this.lblDetail.Enabled = true;
+		}
+
+		/// <summary>
+		/// Enters the amounts as if the user had typed them, then calculates as 计算 does.
+		/// </summary>
+		public void Calc(decimal yearAward, decimal income, decimal insure, decimal baseLine)
+		{
+			this.txtYIncome.Text = yearAward.ToString();
+			this.txtIncome.Text = income.ToString();
+			this.txtInsure.Text = insure.ToString();
+			this.cmbBaseLine.Text = baseLine.ToString("0");
+			this.calc();
 		}
 
 		private void reset()
