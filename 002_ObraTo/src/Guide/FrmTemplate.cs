@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.IO;
 using ObraTo.Setting;
+using ObraTo.Utils;
 
 namespace ObraTo.Guide
 {
@@ -13,6 +14,7 @@ namespace ObraTo.Guide
 		{
 			_imgName = imgName;
 			InitializeComponent();
+			Tools.DisposeWhenClosed(this);
 			// Zero size hides the button while it stays the form's CancelButton, so Esc still
 			// closes the dialog with Cancel.
 			btnCancel.Height = 0;

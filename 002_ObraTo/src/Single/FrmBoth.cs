@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using ObraTo.Model;
+using ObraTo.Utils;
 
 namespace ObraTo.Single
 {
@@ -14,6 +15,7 @@ namespace ObraTo.Single
 		public FrmBoth()
 		{
 			InitializeComponent();
+			Tools.DisposeWhenClosed(this);
 		}
 
 		/// <summary>

@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using ObraTo.BLL;
 using ObraTo.Process;
+using ObraTo.Utils;
 using ZaldaRel.BLL;
 using ZaldaRel.Model;
 
@@ -15,6 +16,7 @@ namespace ObraTo.Single
 		public FrmGongZi()
 		{
 			InitializeComponent();
+			Tools.DisposeWhenClosed(this);
 			cmbBaseLine.SelectedIndex = 0;
 		}
 

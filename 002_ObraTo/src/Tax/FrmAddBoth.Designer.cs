@@ -59,7 +59,6 @@ namespace ObraTo.Tax
 			this.txtName.Name = "txtName";
 			this.txtName.Size = new Size(160, 24);
 			this.txtName.TabIndex = 0;
-			this.txtName.TextAlign = HorizontalAlignment.Right;
 			// 
 			// label2
 			// 

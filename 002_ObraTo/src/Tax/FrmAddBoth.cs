@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using ObraTo.BLL;
 using ObraTo.Model;
+using ObraTo.Utils;
 using ZaldaRel.BLL;
 
 namespace ObraTo.Tax
@@ -20,6 +21,7 @@ namespace ObraTo.Tax
 		public FrmAddBoth()
 		{
 			InitializeComponent();
+			Tools.DisposeWhenClosed(this);
 			cmbBaseLine.SelectedIndex = 0;
 		}
 

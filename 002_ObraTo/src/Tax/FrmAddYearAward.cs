@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using ObraTo.BLL;
 using ObraTo.Model;
+using ObraTo.Utils;
 using ZaldaRel.BLL;
 
 namespace ObraTo.Tax
@@ -19,6 +20,7 @@ namespace ObraTo.Tax
 		public FrmAddYearAward()
 		{
 			InitializeComponent();
+			Tools.DisposeWhenClosed(this);
 		}
 
 		public FrmAddYearAward(BYearAwardInfo bYearAwardInfo) : this()

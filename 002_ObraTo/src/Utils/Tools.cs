@@ -41,6 +41,16 @@ namespace ObraTo.Utils
         }
 
         /// <summary>
+        /// Disposes a dialog once ShowDialog has returned to its caller. Mono finalizes a closed
+        /// dialog that nobody disposed together with the message boxes it owned, and that kills the
+        /// program; a disposed dialog lets go of them first.
+        /// </summary>
+        public static void DisposeWhenClosed(Form form)
+        {
+            form.FormClosed += (sender, e) => form.BeginInvoke(new MethodInvoker(form.Dispose));
+        }
+
+        /// <summary>
         /// 打开网页; a failure, such as no browser, is swallowed.
         /// </summary>
         public static void OpenWebPage(string url)
