@@ -13,9 +13,20 @@ namespace ObraTo.UpdateTaxLord
     [WebServiceBinding(Name = "UpdateServiceSoap", Namespace = "http://tempuri.org/")]
     public class UpdateService : SoapHttpClientProtocol
     {
+        private static readonly string ConfiguredUrl;
+
+        /// <summary>
+        /// Reads the address before any base constructor runs: under Mono, System.Web.Services
+        /// answers appSettings from a web configuration once it has started.
+        /// </summary>
+        static UpdateService()
+        {
+            ConfiguredUrl = ConfigurationManager.AppSettings["UpdateService.Url"];
+        }
+
         public UpdateService()
         {
-            this.Url = ConfigurationManager.AppSettings["UpdateService.Url"];
+            this.Url = ConfiguredUrl;
         }
 
         /// <summary>
