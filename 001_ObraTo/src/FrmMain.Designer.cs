@@ -19,6 +19,8 @@ namespace ObraTo
             this.cMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.cMenuUpdate = new System.Windows.Forms.ToolStripMenuItem();
             this.cMenuHomePage = new System.Windows.Forms.ToolStripMenuItem();
+            this.cMenuTool = new System.Windows.Forms.ToolStripMenuItem();
+            this.cMenuSetting = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripSeparator();
             this.cMenuExit = new System.Windows.Forms.ToolStripMenuItem();
             this.updateTimer = new System.Windows.Forms.Timer(this.components);
@@ -66,10 +68,11 @@ namespace ObraTo
             this.cMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.cMenuUpdate,
             this.cMenuHomePage,
+            this.cMenuTool,
             this.toolStripMenuItem1,
             this.cMenuExit});
             this.cMenu.Name = "btnMenu";
-            this.cMenu.Size = new System.Drawing.Size(164, 76);
+            this.cMenu.Size = new System.Drawing.Size(164, 98);
             // 
             // cMenuUpdate
             // 
@@ -84,6 +87,21 @@ namespace ObraTo
             this.cMenuHomePage.Size = new System.Drawing.Size(163, 22);
             this.cMenuHomePage.Text = "个税精灵官网(&T)";
             this.cMenuHomePage.Click += new System.EventHandler(this.cMenuHomePage_Click);
+            // 
+            // cMenuTool
+            // 
+            this.cMenuTool.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.cMenuSetting});
+            this.cMenuTool.Name = "cMenuTool";
+            this.cMenuTool.Size = new System.Drawing.Size(163, 22);
+            this.cMenuTool.Text = "工具(&O)";
+            // 
+            // cMenuSetting
+            // 
+            this.cMenuSetting.Name = "cMenuSetting";
+            this.cMenuSetting.Size = new System.Drawing.Size(163, 22);
+            this.cMenuSetting.Text = "设置(&S)";
+            this.cMenuSetting.Click += new System.EventHandler(this.cMenuSetting_Click);
             // 
             // toolStripMenuItem1
             // 
@@ -360,6 +378,8 @@ namespace ObraTo
         private Label lblQQ;
         private Label lblHomePage;
         private ToolStripMenuItem cMenuHomePage;
+        private ToolStripMenuItem cMenuTool;
+        private ToolStripMenuItem cMenuSetting;
         private ToolStripSeparator toolStripMenuItem1;
     }
 }

@@ -362,6 +362,10 @@ namespace ObraTo
             Tools.OpenPersonalObrato();
         }
 
+        private void cMenuSetting_Click(object sender, EventArgs e) {
+            new Setting.FrmSetting().ShowDialog();
+        }
+
         /// <summary>
         /// The bottom links turn blue while hovered and back to black on leave.
         /// </summary>
