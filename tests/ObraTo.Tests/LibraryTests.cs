@@ -46,6 +46,7 @@ namespace ObraTo.Tests
             Assert.Equal(8455m, info.IncomeAT);
             Assert.Equal(10000m, GongZiManager.GetIncomeByIncomeAT(8455, 1000, 3500));
             Assert.Equal(10000m, GongZiManager.GetIncomeByTax(545, 1000, 3500));
+            Assert.Equal(58466.67m, decimal.Round(GongZiManager.GetIncomeByTax(13735, 0, 3500), 2));
         }
 
         [Fact]
@@ -130,6 +131,13 @@ namespace ObraTo.Tests
             decimal[] one = YearAwardManager.GetYearAwardByIncomeAT(10000);
             Assert.Equal(10000m, decimal.Round(YearAwardManager.Calc(one[0]).IncomeAT, 2));
             Assert.Equal(0m, one[1]);
+
+            decimal[] edge = YearAwardManager.GetYearAwardByIncomeAT(296765);
+            Assert.Equal(394346.67m, decimal.Round(edge[0], 2));
+            Assert.Equal(420014.29m, decimal.Round(edge[1], 2));
+            decimal[] top = YearAwardManager.GetYearAwardByIncomeAT(464765);
+            Assert.Equal(706553.85m, decimal.Round(top[0], 2));
+            Assert.Equal(0m, top[1]);
         }
 
         [Fact]

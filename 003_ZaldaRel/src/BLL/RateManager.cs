@@ -146,13 +146,13 @@ namespace ZaldaRel.BLL
                 info.Rate = 0.25M;
                 info.Deduct = 1005;
             }
-            else if (tax > 7745 && tax <= 13725)
+            else if (tax > 7745 && tax <= 13745)
             {
                 info.Index = 5;
                 info.Rate = 0.3M;
                 info.Deduct = 2755;
             }
-            else if (tax > 13725 && tax <= 22495)
+            else if (tax > 13745 && tax <= 22495)
             {
                 info.Index = 6;
                 info.Rate = 0.35M;

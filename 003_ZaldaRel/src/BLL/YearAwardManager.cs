@@ -45,11 +45,11 @@ namespace ZaldaRel.BLL
             {
                 income = (incomeAT - 1005) / 0.75M;
             }
-            else if (incomeAT > 296775 && incomeAT <= 316005)
+            else if (incomeAT > 296755 && incomeAT <= 316005)
             {
                 income = (incomeAT - 2755) / 0.7M;
             }
-            else if (incomeAT > 434505 && incomeAT <= 464775)
+            else if (incomeAT > 434505 && incomeAT <= 464755)
             {
                 income = (incomeAT - 5505) / 0.65M;
             }
@@ -88,12 +88,12 @@ namespace ZaldaRel.BLL
                 income = (incomeAT - 1005) / 0.75M;
                 return income;
             }
-            else if (incomeAT > 316005 && incomeAT <= 464775)
+            else if (incomeAT > 316005 && incomeAT <= 464755)
             {
                 income = (incomeAT - 2755) / 0.7M;
                 return income;
             }
-            else if (incomeAT > 464775 && incomeAT <= 629505)
+            else if (incomeAT > 464755 && incomeAT <= 629505)
             {
                 income = (incomeAT - 5505) / 0.65M;
                 return income;
