@@ -43,6 +43,8 @@ namespace ObraTo.Tests
             Assert.Contains("10,000.00 - 800.00 = 9,200.00", under);
             Assert.Contains("= 9,200.00 × 3% - 0.00", under);
             Assert.Contains("= 276.00", under);
+            Assert.Contains("= 10,000.00 - 276.00", under);
+            Assert.Contains("= 9,724.00", under);
 
             string over = ProcessText(TaxProcessType.Both, new BothInfo(10000, 1000, 3500, 10000));
             Assert.Contains("= 545.00", over);

@@ -54,7 +54,12 @@ namespace ObraTo.Process
                 sb.AppendLine();
                 yearAward -= unused;
             }
-            sb.Append(YearAwardPocess.BuildText(YearAwardManager.Calc(yearAward)));
+            YearAwardInfo yearAwardInfo = YearAwardManager.Calc(yearAward);
+            string text = YearAwardPocess.BuildText(yearAwardInfo);
+            // As in UCBoth, the after-tax bonus is the full bonus less the tax on the reduced one.
+            sb.Append(text, 0, text.LastIndexOf(string.Format("= {0} - {1}", yearAwardInfo.Income.ToString("N"), yearAwardInfo.Tax.ToString("N"))));
+            sb.AppendLine(string.Format("= {0} - {1}", info.YearAward.ToString("N"), yearAwardInfo.Tax.ToString("N")));
+            sb.AppendLine(string.Format("           = {0}", (info.YearAward - yearAwardInfo.Tax).ToString("N")));
             return sb.ToString();
         }
     }
