@@ -1,8 +1,16 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using NPOI.HSSF.UserModel;
+using NPOI.SS.UserModel;
+using NPOI.XSSF.UserModel;
 using ObraTo.BLL;
+using ObraTo.Excel;
 using ObraTo.Model;
+using ObraTo.Setting;
 using Xunit;
 
 namespace ObraTo.Tests
@@ -29,6 +37,79 @@ namespace ObraTo.Tests
         static void Fails(string message, Action import)
         {
             Assert.Equal(message, Assert.Throws<Exception>(import).Message);
+        }
+
+        /// <summary>
+        /// Writes a sheet of text cells: a null row is left out, an empty one has no cells.
+        /// </summary>
+        static string Workbook(IWorkbook workbook, string path, params string[][] rows)
+        {
+            ISheet sheet = workbook.CreateSheet("Sheet1");
+            for (int r = 0; r < rows.Length; r++)
+            {
+                if (rows[r] == null)
+                {
+                    continue;
+                }
+                IRow row = sheet.CreateRow(r);
+                for (int c = 0; c < rows[r].Length; c++)
+                {
+                    row.CreateCell(c).SetCellValue(rows[r][c]);
+                }
+            }
+            using (FileStream stream = File.Create(path))
+            {
+                workbook.Write(stream);
+            }
+            return path;
+        }
+
+        static IEnumerable<Control> AllControls(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(child => new[] { child }.Concat(AllControls(child)));
+        }
+
+        /// <summary>
+        /// ExcelHelper's import, with the path typed into its open dialog and Open clicked. The
+        /// dialog opens in the file's folder, as after an earlier import from there.
+        /// </summary>
+        static DataTable ImportFile(string path)
+        {
+            new ImportPathManager().ImportPath = path;
+            using (Timer timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.Text == "ImportFile");
+                    if (dialog != null)
+                    {
+                        timer.Stop();
+                        AllControls(dialog).OfType<ComboBox>().First(box => box.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                        dialog.AcceptButton.PerformClick();
+                    }
+                };
+                timer.Start();
+                return ExcelHelper.ExcelToDataTable("ImportFile");
+            }
+        }
+
+        [Fact]
+        public void ExcelImportSkipsBlankRowsAndTakesAnUpperCaseExtension()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            Directory.CreateDirectory(folder);
+            string[] header = { "姓名", "税前工资", "五险一金" };
+            // Row 2 is missing and row 3 has no cells: both are blank rows between the data.
+            DataTable dt = ImportFile(Workbook(new XSSFWorkbook(), Path.Combine(folder, "blank.xlsx"),
+                header, new[] { "张三", "10000", "1000" }, null, new string[0], new[] { "李四", "5000" }));
+            List<BGongZiInfo> rows = BGongZiManager.Calc(dt, CalcType.Common);
+            Assert.Equal(2, rows.Count);
+            Assert.Equal(545m, rows[0].Tax);
+            Assert.Equal("李四", rows[1].Name);
+
+            dt = ImportFile(Workbook(new HSSFWorkbook(), Path.Combine(folder, "UPPER.XLS"), header, new[] { "王五", "10000", "1000" }));
+            Assert.Equal(545m, BGongZiManager.Calc(dt, CalcType.Common)[0].Tax);
+            Directory.Delete(folder, true);
         }
 
         [Fact]

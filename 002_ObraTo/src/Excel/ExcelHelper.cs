@@ -59,7 +59,7 @@ namespace ObraTo.Excel
       return (DataTable) null;
     // The format follows the extension, and ".xlsx" is tested first because it also contains
     // ".xls".
-    string fileName = Path.GetFileName(filePath);
+    string fileName = Path.GetFileName(filePath).ToLowerInvariant();
     using (FileStream fileStream = File.OpenRead(filePath))
     {
       IWorkbook workbook = (IWorkbook) null;
@@ -75,12 +75,16 @@ namespace ObraTo.Excel
       int lastCellNum = (int) row1.LastCellNum;
       for (int firstCellNum = row1.FirstCellNum; firstCellNum < lastCellNum; ++firstCellNum)
       {
-        DataColumn column = new DataColumn(row1.GetCell(firstCellNum).StringCellValue);
+        // A missing header cell gives a column with a default name, which no import reads.
+        DataColumn column = new DataColumn(row1.GetCell(firstCellNum)?.StringCellValue);
         dataTable.Columns.Add(column);
       }
       for (int index = sheetAt.FirstRowNum + 1; index <= sheetAt.LastRowNum; ++index)
       {
         IRow row2 = sheetAt.GetRow(index);
+        // A blank row between data rows, missing or without cells, is skipped.
+        if (row2 == null || row2.FirstCellNum < 0)
+          continue;
         DataRow row3 = dataTable.NewRow();
         // Cells are copied as text, and cells missing from a row leave that field DBNull.
         for (int firstCellNum = row2.FirstCellNum; firstCellNum < lastCellNum; ++firstCellNum)
