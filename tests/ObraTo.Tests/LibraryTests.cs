@@ -21,11 +21,16 @@ namespace ObraTo.Tests
             Assert.Equal(800m, LeaseManager.Calc(5000).Tax);
             Assert.Equal(440m, SpecialManager.Calc(3000).Tax);
             Assert.Equal(800m, SpecialManager.Calc(5000).Tax);
-            Assert.Equal(440m, WritingManager.Calc(3000).Tax);
+            // 稿酬's tax is reduced by 30%.
+            Assert.Equal(308m, WritingManager.Calc(3000).Tax);
             WritingInfo writing = WritingManager.Calc(5000);
             Assert.Equal(1000m, writing.Deduct);
-            Assert.Equal(800m, writing.Tax);
-            Assert.Equal(4200m, writing.IncomeAT);
+            Assert.Equal(560m, writing.Tax);
+            Assert.Equal(4440m, writing.IncomeAT);
+            // Under the 800 allowance nothing is taxed.
+            Assert.Equal(0m, LeaseManager.Calc(500).Tax);
+            Assert.Equal(0m, SpecialManager.Calc(500).Tax);
+            Assert.Equal(500m, WritingManager.Calc(500).IncomeAT);
         }
 
         [Fact]

@@ -20,7 +20,8 @@ namespace ZaldaRel.BLL
             {
                 info.Deduct = 800;
             }
-            info.TaxableIncome = info.Income - info.Deduct;
+            // Income under the 800 allowance leaves nothing to tax.
+            info.TaxableIncome = System.Math.Max(info.Income - info.Deduct, 0);
             // A flat 20% with no quick deduction. Example: 5000 gives 4000 taxable and 800 tax.
             info.Tax = info.TaxableIncome * info.Rate;
             info.IncomeAT = info.Income - info.Tax;

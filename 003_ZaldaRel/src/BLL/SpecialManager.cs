@@ -21,7 +21,8 @@ namespace ZaldaRel.BLL
             {
                 info.Deduct = 800;
             }
-            info.TaxableIncome = info.Income - info.Deduct;
+            // Income under the 800 allowance leaves nothing to tax.
+            info.TaxableIncome = System.Math.Max(info.Income - info.Deduct, 0);
             info.Tax = info.TaxableIncome * info.Rate;
             info.IncomeAT = info.Income - info.Tax;
             return info;

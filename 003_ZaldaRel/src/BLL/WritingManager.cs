@@ -19,8 +19,10 @@ namespace ZaldaRel.BLL
             {
                 info.Deduct = 800;
             }
-            info.TaxableIncome = info.Income - info.Deduct;
-            info.Tax = info.TaxableIncome * info.Rate;
+            // Income under the 800 allowance leaves nothing to tax.
+            info.TaxableIncome = System.Math.Max(info.Income - info.Deduct, 0);
+            // The tax on 稿酬 is reduced by 30%: 5000 gives 4000 taxable and 4000 × 20% × 70% = 560.
+            info.Tax = info.TaxableIncome * info.Rate * 0.7M;
             info.IncomeAT = info.Income - info.Tax;
 
             return info;
