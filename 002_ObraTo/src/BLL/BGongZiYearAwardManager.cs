@@ -157,8 +157,8 @@ namespace ObraTo.BLL
             lvItem.SubItems[14].Text = bGongZiYearAwardInfo.YearAwardPartInfo.Deduct.ToString("N");
             lvItem.SubItems[15].Text = bGongZiYearAwardInfo.YearAwardPartInfo.Tax.ToString("N");
             lvItem.SubItems[16].Text = bGongZiYearAwardInfo.YearAwardPartInfo.IncomeAT.ToString("N");
-            // Once set red, the row colour is not reset when a later update leaves the blind zone.
-            // Only the marker text is cleared.
+            // A row that leaves the blind zone gets back its normal colour and the blue columns of
+            // formatViewItem.
             if (bGongZiYearAwardInfo.YearAwardPartInfo.Blind)
             {
                 // Switching to item-wide style drops the per-subitem blue colouring set by
@@ -170,6 +170,8 @@ namespace ObraTo.BLL
             else
             {
                 lvItem.SubItems[17].Text = "";
+                lvItem.ForeColor = lvItem.ListView.ForeColor;
+                formatViewItem(lvItem);
             }
             lvItem.Tag = bGongZiYearAwardInfo;
 

@@ -240,11 +240,14 @@ namespace ObraTo.BLL
 
         /// <summary>
         /// Rewrites an existing row in place using the same column layout that NewListViewItem
-        /// builds. The row must already hold all eleven sub-items.
+        /// builds, colours included. The row must already hold all eleven sub-items.
         /// </summary>
         public static void UpdateListViewItem(BYearAwardInfo bYearAwardInfo, ListViewItem lvItem)
         {
             lvItem.ListView.BeginUpdate();
+            // Back to a new row's colours, so the branches below and formatViewItem colour it anew.
+            lvItem.ForeColor = lvItem.ListView.ForeColor;
+            lvItem.UseItemStyleForSubItems = true;
             lvItem.SubItems[1].Text = bYearAwardInfo.Name;
             if (bYearAwardInfo.TaxEnabled == false)
             {
@@ -288,6 +291,7 @@ namespace ObraTo.BLL
                 lvItem.SubItems[10].Text = "";
             }
             lvItem.Tag = bYearAwardInfo;
+            formatViewItem(lvItem);
             lvItem.ListView.EndUpdate();
         }
 
