@@ -132,9 +132,9 @@ namespace ObraTo.Excel
                     int c = column.Ordinal;
 
                     NPOI.SS.UserModel.ICell cel = row.CreateCell(c);
-                    // Cells still get created when the value is null, so each row has all nine
-                    // cells.
-                    if (dr[c] != null)
+                    // Cells still get created when the value is empty (DBNull), so each row has
+                    // all nine cells.
+                    if (dr[c] != DBNull.Value)
                     {
                         formatCell(cel, dr[c], c, cellStyleHelper);
                     }

@@ -140,8 +140,8 @@ namespace ObraTo.Excel
       {
         int ordinal = column.Ordinal;
         ICell cell = row.CreateCell(ordinal);
-        // Empty DataRow fields read back as DBNull, not null, so this check never skips a cell.
-        if (dataRow[ordinal] != null)
+        // Empty DataRow fields read back as DBNull, not null, and are left as blank cells.
+        if (dataRow[ordinal] != DBNull.Value)
         {
           // Column 16 is yBlind; when it is true the whole row, including its name, is written in
           // red.

@@ -94,7 +94,7 @@ namespace ObraTo.Excel
       {
         int ordinal = column.Ordinal;
         ICell cell = row.CreateCell(ordinal);
-        if (dataRow[ordinal] != null)
+        if (dataRow[ordinal] != DBNull.Value)
           BLabourToExcel.formatCell(cell, dataRow[ordinal], ordinal, styleHelper);
       }
     }

@@ -179,7 +179,7 @@ namespace ObraTo.Excel
             {
                 int ordinal = column.Ordinal;
                 ICell cell = row.CreateCell(ordinal);
-                if (dataRow[ordinal] != null)
+                if (dataRow[ordinal] != DBNull.Value)
                 {
                     // isRedRow is evaluated again for each cell; the result is the same for the
                     // whole row.
