@@ -54,6 +54,7 @@ namespace ObraTo.Guide
 				File.Copy(templatePath, saveDialog.FileName, true);
 				MessageBox.Show("Excel模板保存成功！", "个税精灵", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			}
+			saveDialog.Dispose();
 		}
 
 		private void chbSwitch_CheckedChanged(object sender, EventArgs e)
