@@ -39,9 +39,9 @@ namespace ObraTo.Process
             sb.AppendLine("");
 
 
-            // Strict comparison: when income minus insurance equals the threshold, taxable income
-            // is zero and the rate-table path below runs.
-            if (gongZiInfo.Income - gongZiInfo.Insure < gongZiInfo.BaseLine)
+            // When income minus insurance is at most the threshold, taxable income is zero or less
+            // and no rate applies.
+            if (gongZiInfo.Income - gongZiInfo.Insure <= gongZiInfo.BaseLine)
             {
 
                 sb.AppendLine(string.Format("应纳税所得额 {0}，小于等于零，不必缴税。", benefit.ToString("N")));
