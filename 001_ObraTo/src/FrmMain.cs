@@ -41,6 +41,8 @@ namespace ObraTo
             // The update query runs on a worker thread so the web service call cannot stall the
             // window. The thread only writes _needUpdate and _updateUrl and touches no control.
             Thread thread = new Thread(this.checkUpdateService);
+            // A background thread: a hanging call does not keep the program alive once it is closed.
+            thread.IsBackground = true;
             thread.Start();
 
             // The timer fires once, after 5000 ms, and reads the flag at that moment. If the
