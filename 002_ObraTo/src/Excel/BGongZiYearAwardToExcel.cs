@@ -52,25 +52,25 @@ namespace ObraTo.Excel
     dt.Columns.Add(BGongZiYearAwardToExcel.newDataColumn("yBlind", typeof (bool), "进入盲区"));
     foreach (ListViewItem listViewItem in listView.Items)
     {
-      BGongZiYearAwardInfo tag = (BGongZiYearAwardInfo) listViewItem.Tag;
+      BGongZiYearAwardInfo bGongZiYearAwardInfo = (BGongZiYearAwardInfo) listViewItem.Tag;
       DataRow row = dt.NewRow();
-      row["name"] = (object) tag.Name;
-      row["gIncome"] = (object) tag.GongZiPartInfo.Income;
-      row["gInsure"] = (object) tag.GongZiPartInfo.Insure;
-      row["gBaseLine"] = (object) tag.GongZiPartInfo.BaseLine;
-      row["gTaxableIncome"] = (object) tag.GongZiPartInfo.TaxableIncome;
-      row["gRate"] = (object) tag.GongZiPartInfo.Rate;
-      row["gDeduct"] = (object) tag.GongZiPartInfo.Deduct;
-      row["gTax"] = (object) tag.GongZiPartInfo.Tax;
-      row["gIncomeAT"] = (object) tag.GongZiPartInfo.IncomeAT;
-      row["yIncome"] = (object) tag.YearAwardPartInfo.Income;
-      row["yTaxableIncome"] = (object) tag.YearAwardPartInfo.TaxableIncome;
-      row["yAverage"] = (object) tag.YearAwardPartInfo.Average;
-      row["yRate"] = (object) tag.YearAwardPartInfo.Rate;
-      row["yDeduct"] = (object) tag.YearAwardPartInfo.Deduct;
-      row["yTax"] = (object) tag.YearAwardPartInfo.Tax;
-      row["yIncomeAT"] = (object) tag.YearAwardPartInfo.IncomeAT;
-      row["yBlind"] = (object) tag.YearAwardPartInfo.Blind;
+      row["name"] = bGongZiYearAwardInfo.Name;
+      row["gIncome"] = bGongZiYearAwardInfo.GongZiPartInfo.Income;
+      row["gInsure"] = bGongZiYearAwardInfo.GongZiPartInfo.Insure;
+      row["gBaseLine"] = bGongZiYearAwardInfo.GongZiPartInfo.BaseLine;
+      row["gTaxableIncome"] = bGongZiYearAwardInfo.GongZiPartInfo.TaxableIncome;
+      row["gRate"] = bGongZiYearAwardInfo.GongZiPartInfo.Rate;
+      row["gDeduct"] = bGongZiYearAwardInfo.GongZiPartInfo.Deduct;
+      row["gTax"] = bGongZiYearAwardInfo.GongZiPartInfo.Tax;
+      row["gIncomeAT"] = bGongZiYearAwardInfo.GongZiPartInfo.IncomeAT;
+      row["yIncome"] = bGongZiYearAwardInfo.YearAwardPartInfo.Income;
+      row["yTaxableIncome"] = bGongZiYearAwardInfo.YearAwardPartInfo.TaxableIncome;
+      row["yAverage"] = bGongZiYearAwardInfo.YearAwardPartInfo.Average;
+      row["yRate"] = bGongZiYearAwardInfo.YearAwardPartInfo.Rate;
+      row["yDeduct"] = bGongZiYearAwardInfo.YearAwardPartInfo.Deduct;
+      row["yTax"] = bGongZiYearAwardInfo.YearAwardPartInfo.Tax;
+      row["yIncomeAT"] = bGongZiYearAwardInfo.YearAwardPartInfo.IncomeAT;
+      row["yBlind"] = bGongZiYearAwardInfo.YearAwardPartInfo.Blind;
       dt.Rows.Add(row);
     }
     return dt;
@@ -87,11 +87,11 @@ namespace ObraTo.Excel
     try
     {
       BGongZiYearAwardToExcel.createExcel(dataTable, saveFileName);
-      int num = (int) MessageBox.Show("提示：导出成功！", "个税精灵", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+      MessageBox.Show("提示：导出成功！", "个税精灵", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
     }
     catch (Exception ex)
     {
-      int num = (int) MessageBox.Show("提示：" + ex.Message + "！\r\n客服QQ：10000000", "个税精灵", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+      MessageBox.Show("提示：" + ex.Message + "！\r\n客服QQ：10000000", "个税精灵", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
     }
   }
 
@@ -119,10 +119,10 @@ namespace ObraTo.Excel
     sheet.SetColumnWidth(16, 2560);
     // Index 17 has no matching column, since the table has 17 columns (0 to 16).
     sheet.SetColumnWidth(17, 5120);
-    IRow row1 = sheet.CreateRow(0);
+    IRow headerRow = sheet.CreateRow(0);
     for (int index = 0; index < dt.Columns.Count; ++index)
     {
-      ICell cell = row1.CreateCell(index);
+      ICell cell = headerRow.CreateCell(index);
       // The header uses Caption, not ColumnName, because ColumnName holds the short internal keys.
       cell.SetCellValue(dt.Columns[index].Caption);
     }
@@ -132,11 +132,11 @@ namespace ObraTo.Excel
   {
     CellStyleHelper styleHelper = new CellStyleHelper(workbook);
     // Sheet row 0 is the header, so data row i goes to sheet row i and table row i - 1.
-    for (int index1 = 1; index1 <= dt.Rows.Count; ++index1)
+    for (int rowIndex = 1; rowIndex <= dt.Rows.Count; ++rowIndex)
     {
-      DataRow dataRow = dt.Rows[index1 - 1];
-      IRow row = sheet.CreateRow(index1);
-      foreach (DataColumn column in (InternalDataCollectionBase) dt.Columns)
+      DataRow dataRow = dt.Rows[rowIndex - 1];
+      IRow row = sheet.CreateRow(rowIndex);
+      foreach (DataColumn column in dt.Columns)
       {
         int ordinal = column.Ordinal;
         ICell cell = row.CreateCell(ordinal);

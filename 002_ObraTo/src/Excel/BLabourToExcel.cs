@@ -22,12 +22,12 @@ namespace ObraTo.Excel
     try
     {
       BLabourToExcel.createExcel(dataTable, saveFileName);
-      int num = (int) MessageBox.Show("提示：导出成功！", "个税精灵", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+      MessageBox.Show("提示：导出成功！", "个税精灵", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
     }
     catch (Exception ex)
     {
       // Unlike the other exports, this message box has no caption or icon.
-      int num = (int) MessageBox.Show("提示：" + ex.Message + "！");
+      MessageBox.Show("提示：" + ex.Message + "！");
     }
   }
 
@@ -48,16 +48,16 @@ namespace ObraTo.Excel
     foreach (ListViewItem listViewItem in listView.Items)
     {
       // Every item's Tag must be a BLabourInfo or the cast throws.
-      BLabourInfo tag = (BLabourInfo) listViewItem.Tag;
+      BLabourInfo labourInfo = (BLabourInfo) listViewItem.Tag;
       DataRow row = dataTable.NewRow();
-      row["姓名"] = (object) tag.Name;
-      row["税前收入"] = (object) tag.Income;
-      row["扣除费用"] = (object) tag.Fee;
-      row["应纳税所得额"] = (object) tag.TaxableIncome;
-      row["税率"] = (object) tag.Rate;
-      row["速算扣除数"] = (object) tag.Deduct;
-      row["应纳税额"] = (object) tag.Tax;
-      row["税后收入"] = (object) tag.IncomeAT;
+      row["姓名"] = labourInfo.Name;
+      row["税前收入"] = labourInfo.Income;
+      row["扣除费用"] = labourInfo.Fee;
+      row["应纳税所得额"] = labourInfo.TaxableIncome;
+      row["税率"] = labourInfo.Rate;
+      row["速算扣除数"] = labourInfo.Deduct;
+      row["应纳税额"] = labourInfo.Tax;
+      row["税后收入"] = labourInfo.IncomeAT;
       dataTable.Rows.Add(row);
     }
     return dataTable;
@@ -86,11 +86,11 @@ namespace ObraTo.Excel
   {
     CellStyleHelper styleHelper = new CellStyleHelper(workbook);
     // Data starts on sheet row 1, under the header.
-    for (int index1 = 1; index1 <= dt.Rows.Count; ++index1)
+    for (int rowIndex = 1; rowIndex <= dt.Rows.Count; ++rowIndex)
     {
-      DataRow dataRow = dt.Rows[index1 - 1];
-      IRow row = sheet.CreateRow(index1);
-      foreach (DataColumn column in (InternalDataCollectionBase) dt.Columns)
+      DataRow dataRow = dt.Rows[rowIndex - 1];
+      IRow row = sheet.CreateRow(rowIndex);
+      foreach (DataColumn column in dt.Columns)
       {
         int ordinal = column.Ordinal;
         ICell cell = row.CreateCell(ordinal);

@@ -30,18 +30,18 @@ namespace ObraTo.Excel
         dataTable.Columns.Add("是否有效", typeof(bool));
         foreach (ListViewItem listViewItem in listView.Items)
         {
-            BYearAwardInfo tag = (BYearAwardInfo)listViewItem.Tag;
+            BYearAwardInfo yearAwardInfo = (BYearAwardInfo)listViewItem.Tag;
             DataRow row = dataTable.NewRow();
-            row["姓名"] = (object)tag.Name;
-            row["税前年终奖"] = (object)tag.Income;
-            row["每月平均"] = (object)tag.Average;
-            row["税率"] = (object)tag.Rate;
-            row["速算扣除数"] = (object)tag.Deduct;
-            row["应纳税额"] = (object)tag.Tax;
-            row["税后年终奖"] = (object)tag.IncomeAT;
-            row["进入盲区"] = (object)tag.Blind;
-            row["最大金额"] = (object)tag.MaxIncome;
-            row["是否有效"] = (object)tag.TaxEnabled;
+            row["姓名"] = yearAwardInfo.Name;
+            row["税前年终奖"] = yearAwardInfo.Income;
+            row["每月平均"] = yearAwardInfo.Average;
+            row["税率"] = yearAwardInfo.Rate;
+            row["速算扣除数"] = yearAwardInfo.Deduct;
+            row["应纳税额"] = yearAwardInfo.Tax;
+            row["税后年终奖"] = yearAwardInfo.IncomeAT;
+            row["进入盲区"] = yearAwardInfo.Blind;
+            row["最大金额"] = yearAwardInfo.MaxIncome;
+            row["是否有效"] = yearAwardInfo.TaxEnabled;
             dataTable.Rows.Add(row);
         }
         return dataTable;
@@ -56,11 +56,11 @@ namespace ObraTo.Excel
         try
         {
             BYearAwardToExcel.createExcel(dataTable, saveFileName);
-            int num = (int)MessageBox.Show("提示：导出成功！", "个税精灵", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show("提示：导出成功！", "个税精灵", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
         catch (Exception ex)
         {
-            int num = (int)MessageBox.Show("提示：" + ex.Message + "！");
+            MessageBox.Show("提示：" + ex.Message + "！");
         }
     }
 
@@ -155,7 +155,7 @@ namespace ObraTo.Excel
             case 8:
                 cell.CellStyle = styleHelper.RedDouble;
                 // A zero or negative maximum is left blank but still styled red.
-                if ((Decimal)value <= new Decimal(0))
+                if ((Decimal)value <= Decimal.Zero)
                     break;
                 cell.SetCellValue(ExcelHelper.ValueToDouble(value));
                 break;
@@ -171,11 +171,11 @@ namespace ObraTo.Excel
     private static void createRows(ISheet sheet, DataTable dt, HSSFWorkbook workbook)
     {
         CellStyleHelper styleHelper = new CellStyleHelper(workbook);
-        for (int index1 = 1; index1 <= dt.Rows.Count; ++index1)
+        for (int rowIndex = 1; rowIndex <= dt.Rows.Count; ++rowIndex)
         {
-            DataRow dataRow = dt.Rows[index1 - 1];
-            IRow row = sheet.CreateRow(index1);
-            foreach (DataColumn column in (InternalDataCollectionBase)dt.Columns)
+            DataRow dataRow = dt.Rows[rowIndex - 1];
+            IRow row = sheet.CreateRow(rowIndex);
+            foreach (DataColumn column in dt.Columns)
             {
                 int ordinal = column.Ordinal;
                 ICell cell = row.CreateCell(ordinal);
@@ -200,7 +200,7 @@ namespace ObraTo.Excel
     {
         if ((bool)dr[7])
             return true;
-        if ((Decimal)dr[8] > new Decimal(0))
+        if ((Decimal)dr[8] > Decimal.Zero)
             return true;
         if (!(bool)dr[9])
             return true;

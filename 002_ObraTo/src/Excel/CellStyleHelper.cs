@@ -1,5 +1,6 @@
 using System;
 using NPOI.HSSF.UserModel;
+using NPOI.HSSF.Util;
 using NPOI.SS.UserModel;
 
 namespace ObraTo.Excel
@@ -22,31 +23,30 @@ namespace ObraTo.Excel
   public CellStyleHelper(HSSFWorkbook workbook)
   {
     this._workbook = workbook;
-    IFont font1 = this._workbook.CreateFont();
-    // Font colours are palette indexes: 10 is used for the red styles and 12 for the blue ones.
-    font1.Color = (short) 10;
-    IFont font2 = this._workbook.CreateFont();
-    font2.Color = (short) 12;
+    IFont redFont = this._workbook.CreateFont();
+    redFont.Color = HSSFColor.Red.Index;
+    IFont blueFont = this._workbook.CreateFont();
+    blueFont.Color = HSSFColor.Blue.Index;
     this._doubleCellStyle = this._workbook.CreateCellStyle();
     // "#,##0.00" gives thousands separators and two decimals, so 12345.6 shows as 12,345.60.
     this._doubleCellStyle.DataFormat = HSSFDataFormat.GetBuiltinFormat("#,##0.00");
     this._redStringCellStyle = this._workbook.CreateCellStyle();
-    this._redStringCellStyle.SetFont(font1);
+    this._redStringCellStyle.SetFont(redFont);
     this._redDoubleCellStyle = this._workbook.CreateCellStyle();
     this._redDoubleCellStyle.DataFormat = HSSFDataFormat.GetBuiltinFormat("#,##0.00");
-    this._redDoubleCellStyle.SetFont(font1);
+    this._redDoubleCellStyle.SetFont(redFont);
     this._redPersentCellStyle = this._workbook.CreateCellStyle();
     // "0%" rounds to whole percentages, so 0.025 shows as 3%.
     this._redPersentCellStyle.DataFormat = HSSFDataFormat.GetBuiltinFormat("0%");
-    this._redPersentCellStyle.SetFont(font1);
+    this._redPersentCellStyle.SetFont(redFont);
     this._blueStringCellStyle = this._workbook.CreateCellStyle();
-    this._blueStringCellStyle.SetFont(font2);
+    this._blueStringCellStyle.SetFont(blueFont);
     this._blueDoubleCellStyle = this._workbook.CreateCellStyle();
-    this._blueDoubleCellStyle.SetFont(font2);
+    this._blueDoubleCellStyle.SetFont(blueFont);
     this._blueDoubleCellStyle.DataFormat = HSSFDataFormat.GetBuiltinFormat("#,##0.00");
     this._bluePersentCellStyle = this._workbook.CreateCellStyle();
     this._bluePersentCellStyle.DataFormat = HSSFDataFormat.GetBuiltinFormat("0%");
-    this._bluePersentCellStyle.SetFont(font2);
+    this._bluePersentCellStyle.SetFont(blueFont);
   }
 
   public ICellStyle Double

@@ -23,7 +23,7 @@ namespace ObraTo.Excel
     if (Directory.Exists(exportPath))
       saveFileDialog.InitialDirectory = exportPath;
     saveFileDialog.Filter = "Excel文件（*.xls）|*.xls";
-    saveFileDialog.Title = string.Format("{0} 导出Excel文件，文件保存为", (object) title);
+    saveFileDialog.Title = string.Format("{0} 导出Excel文件，文件保存为", title);
     saveFileDialog.FilterIndex = 1;
     saveFileDialog.RestoreDirectory = true;
     // A cancelled dialog returns "", which callers check before exporting.
@@ -56,43 +56,43 @@ namespace ObraTo.Excel
   {
     string filePath = ExcelHelper.getfilePath(title);
     if (string.IsNullOrEmpty(filePath))
-      return (DataTable) null;
+      return null;
     // The format follows the extension, and ".xlsx" is tested first because it also contains
     // ".xls".
     string fileName = Path.GetFileName(filePath).ToLowerInvariant();
     using (FileStream fileStream = File.OpenRead(filePath))
     {
-      IWorkbook workbook = (IWorkbook) null;
+      IWorkbook workbook = null;
       if (fileName.IndexOf(".xlsx") > 0)
-        workbook = (IWorkbook) new XSSFWorkbook((Stream) fileStream);
+        workbook = new XSSFWorkbook(fileStream);
       else if (fileName.IndexOf(".xls") > 0)
-        workbook = (IWorkbook) new HSSFWorkbook((Stream) fileStream);
+        workbook = new HSSFWorkbook(fileStream);
       // Only the first sheet is read, and its row 0 must hold text headers.
-      ISheet sheetAt = workbook.GetSheetAt(0);
+      ISheet sheet = workbook.GetSheetAt(0);
       DataTable dataTable = new DataTable();
-      IRow row1 = sheetAt.GetRow(0);
+      IRow headerRow = sheet.GetRow(0);
       // LastCellNum is one past the last cell, so the loop stops before it.
-      int lastCellNum = (int) row1.LastCellNum;
-      for (int firstCellNum = row1.FirstCellNum; firstCellNum < lastCellNum; ++firstCellNum)
+      int lastCellNum = headerRow.LastCellNum;
+      for (int cellIndex = headerRow.FirstCellNum; cellIndex < lastCellNum; ++cellIndex)
       {
         // A missing header cell gives a column with a default name, which no import reads.
-        DataColumn column = new DataColumn(row1.GetCell(firstCellNum)?.StringCellValue);
+        DataColumn column = new DataColumn(headerRow.GetCell(cellIndex)?.StringCellValue);
         dataTable.Columns.Add(column);
       }
-      for (int index = sheetAt.FirstRowNum + 1; index <= sheetAt.LastRowNum; ++index)
+      for (int rowIndex = sheet.FirstRowNum + 1; rowIndex <= sheet.LastRowNum; ++rowIndex)
       {
-        IRow row2 = sheetAt.GetRow(index);
+        IRow sheetRow = sheet.GetRow(rowIndex);
         // A blank row between data rows, missing or without cells, is skipped.
-        if (row2 == null || row2.FirstCellNum < 0)
+        if (sheetRow == null || sheetRow.FirstCellNum < 0)
           continue;
-        DataRow row3 = dataTable.NewRow();
+        DataRow dataRow = dataTable.NewRow();
         // Cells are copied as text, and cells missing from a row leave that field DBNull.
-        for (int firstCellNum = row2.FirstCellNum; firstCellNum < lastCellNum; ++firstCellNum)
+        for (int cellIndex = sheetRow.FirstCellNum; cellIndex < lastCellNum; ++cellIndex)
         {
-          if (row2.GetCell(firstCellNum) != null)
-            row3[firstCellNum] = (object) row2.GetCell(firstCellNum).ToString();
+          if (sheetRow.GetCell(cellIndex) != null)
+            dataRow[cellIndex] = sheetRow.GetCell(cellIndex).ToString();
         }
-        dataTable.Rows.Add(row3);
+        dataTable.Rows.Add(dataRow);
       }
       return dataTable;
     }
