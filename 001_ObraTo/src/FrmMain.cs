@@ -55,7 +55,7 @@ namespace ObraTo
             this.toolTip.SetToolTip(this.pBoxMenu, "菜单");
             this.toolTip.SetToolTip(this.pBoxMin, "最小化");
             this.toolTip.SetToolTip(this.pBoxClose, "关闭");
-            this.setFromMouseDrag();
+            this.setFormMouseDrag();
             this.initBottomLinks();
         }
 
@@ -63,19 +63,19 @@ namespace ObraTo
         /// The form has no border, so it is moved by dragging its own surface. The handlers sit on
         /// the form only, so pressing on a child control does not start a drag.
         /// </summary>
-        private void setFromMouseDrag() {
-            this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.FrmProcess_MouseDown);
-            this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.FrmProcess_MouseMove);
-            this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.FrmProcess_MouseUp);
+        private void setFormMouseDrag() {
+            this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.FrmMain_MouseDown);
+            this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.FrmMain_MouseMove);
+            this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.FrmMain_MouseUp);
         }
 
-        private void FrmProcess_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e) {
+        private void FrmMain_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e) {
             if (e.Button == MouseButtons.Left) {
                 this.isMouseDown = false;
             }
         }
 
-        private void FrmProcess_MouseMove(object sender, System.Windows.Forms.MouseEventArgs e) {
+        private void FrmMain_MouseMove(object sender, System.Windows.Forms.MouseEventArgs e) {
             if (this.isMouseDown) {
                 Point mousePosition = Control.MousePosition;
                 mousePosition.Offset(this.mouseOffset.X, this.mouseOffset.Y);
@@ -89,7 +89,7 @@ namespace ObraTo
         /// 10) with the cursor at screen (500, 300) puts the form at (470, 290). This relies on the
         /// form having no border, so its client origin is its window origin.
         /// </summary>
-        private void FrmProcess_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e) {
+        private void FrmMain_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e) {
             if (e.Button == MouseButtons.Left) {
                 int mouseOffsetX = -e.X;
                 int mouseOffsetY = -e.Y;
@@ -197,7 +197,7 @@ namespace ObraTo
             catch {
             }
         }
-        private void cMenu_Profression_Click(object sender, EventArgs e) {
+        private void cMenu_Profession_Click(object sender, EventArgs e) {
             try {
                 System.Diagnostics.Process.Start("http://www.payroll-tools.example/2016/1279.html");
             }
@@ -301,9 +301,9 @@ namespace ObraTo
         private void pBoxBatch_Click(object sender, EventArgs e) {
             // The batch tool is expected next to this executable. Nothing happens when the file is
             // missing.
-            string zhuanyong = Path.Combine(Application.StartupPath, "个税精灵批理计算.exe");
-            if (File.Exists(zhuanyong)) {
-                SetForegroundWindow(System.Diagnostics.Process.Start(zhuanyong).MainWindowHandle);
+            string batchToolPath = Path.Combine(Application.StartupPath, "个税精灵批理计算.exe");
+            if (File.Exists(batchToolPath)) {
+                SetForegroundWindow(System.Diagnostics.Process.Start(batchToolPath).MainWindowHandle);
             }
         }
 

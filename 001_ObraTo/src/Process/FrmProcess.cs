@@ -23,7 +23,7 @@ namespace ObraTo.Process
                     txtProcess.Text = GongZiProcess.BuildText((GongZiInfo)info);
                     break;
                 case TaxProcessType.YearAward:
-                    txtProcess.Text = YearAwardPocess.BuildText((YearAwardInfo)info);
+                    txtProcess.Text = YearAwardProcess.BuildText((YearAwardInfo)info);
                     break;
                 case TaxProcessType.Labour:
                     txtProcess.Text = LabourProcess.BuildText((LabourInfo)info);
@@ -55,7 +55,7 @@ namespace ObraTo.Process
                 yearAward -= unused;
             }
             YearAwardInfo yearAwardInfo = YearAwardManager.Calc(yearAward);
-            string text = YearAwardPocess.BuildText(yearAwardInfo);
+            string text = YearAwardProcess.BuildText(yearAwardInfo);
             // As in UCBoth, the after-tax bonus is the full bonus less the tax on the reduced one.
             sb.Append(text, 0, text.LastIndexOf(string.Format("= {0} - {1}", yearAwardInfo.Income.ToString("N"), yearAwardInfo.Tax.ToString("N"))));
             sb.AppendLine(string.Format("= {0} - {1}", info.YearAward.ToString("N"), yearAwardInfo.Tax.ToString("N")));

@@ -23,11 +23,9 @@ namespace ObraTo.Process
             sb.AppendLine(string.Format("  起征点 {0}", gongZiInfo.BaseLine.ToString("N")));
             sb.AppendLine("");
 
-            decimal benefit;
-            benefit = 0;
             // Worked example: 10,000 − 1,000 − 3,500 = 5,500. This value is only displayed; the
-            // later steps print TaxableIncome instead.
-            benefit = gongZiInfo.Income - gongZiInfo.Insure - gongZiInfo.BaseLine;
+            // later steps print gongZiInfo.TaxableIncome instead.
+            decimal taxableIncome = gongZiInfo.Income - gongZiInfo.Insure - gongZiInfo.BaseLine;
 
             sb.AppendLine("应纳税所得额 = 税前工资 －五险一金 － 起征点");
             sb.AppendLine(string.Format("             = {0} －{1} － {2}",
@@ -35,7 +33,7 @@ namespace ObraTo.Process
                 gongZiInfo.Insure.ToString("N"),
                 gongZiInfo.BaseLine.ToString("N")));
             sb.AppendLine(string.Format("             = {0}",
-                benefit.ToString("N")));
+                taxableIncome.ToString("N")));
             sb.AppendLine("");
 
 
@@ -44,7 +42,7 @@ namespace ObraTo.Process
             if (gongZiInfo.Income - gongZiInfo.Insure <= gongZiInfo.BaseLine)
             {
 
-                sb.AppendLine(string.Format("应纳税所得额 {0}，小于等于零，不必缴税。", benefit.ToString("N")));
+                sb.AppendLine(string.Format("应纳税所得额 {0}，小于等于零，不必缴税。", taxableIncome.ToString("N")));
                 sb.AppendLine("");
 
 

@@ -101,7 +101,7 @@ namespace ObraTo.Single
 			this.InitializeComponent();
 		}
 
-		private void UCGroup_Load(object sender, EventArgs e)
+		private void UCBoth_Load(object sender, EventArgs e)
 		{
 			this.cmbBaseLine.SelectedIndex = 0;
 			this.initButtons();
@@ -237,11 +237,11 @@ namespace ObraTo.Single
 				// shortfall is taken off the bonus before it is taxed. Example: salary 3000,
 				// insurance 300 and threshold 3500 leave 800 unused, so a 10000 bonus is taxed as
 				// 9200.
-				YearAwardInfo yearAwardInfo2 = YearAwardManager.Calc(ysalary - (baseLine - (income - insure)));
-				this.txtYTax.Text = yearAwardInfo2.Tax.ToString("N");
+				YearAwardInfo yearAwardInfo = YearAwardManager.Calc(ysalary - (baseLine - (income - insure)));
+				this.txtYTax.Text = yearAwardInfo.Tax.ToString("N");
 				// The after-tax bonus is worked out from the full bonus, not from the reduced
 				// amount passed to Calc.
-				this.TxtYIncomeAT.Text = (ysalary - yearAwardInfo2.Tax).ToString("N");
+				this.TxtYIncomeAT.Text = (ysalary - yearAwardInfo.Tax).ToString("N");
 			}
 			// The inputs are stored on the label so the details window shows this calculation even
 			// if the boxes are edited afterwards.
@@ -665,7 +665,7 @@ namespace ObraTo.Single
 			this.Font = new Font("宋体", 11f);
 			base.Name = "UCBoth";
 			base.Size = new Size(996, 564);
-			base.Load += new EventHandler(this.UCGroup_Load);
+			base.Load += new EventHandler(this.UCBoth_Load);
 			((ISupportInitialize)this.pictureBox1).EndInit();
 			((ISupportInitialize)this.btnCalc).EndInit();
 			((ISupportInitialize)this.btnReset).EndInit();

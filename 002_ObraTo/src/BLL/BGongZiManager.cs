@@ -44,7 +44,7 @@ namespace ObraTo.BLL {
         /// <summary>
         /// A blank insurance cell counts as 0, and negative values are rejected.
         /// </summary>
-        private static decimal getInusreFromDataRow(DataRow dr, string columnName, int rowIndex) {
+        private static decimal getInsureFromDataRow(DataRow dr, string columnName, int rowIndex) {
             decimal decimalValue = 0;
 
             string value = dr[columnName].ToString().Trim();
@@ -85,7 +85,7 @@ namespace ObraTo.BLL {
             for (int i = 0; i < dt.Rows.Count; i++) {
                 string name = dt.Columns.Contains("姓名") ? dt.Rows[i]["姓名"].ToString().Trim() : "";
                 decimal pretaxWage = getDecimalFromDataRow(dt.Rows[i], "税前工资", i + 1);
-                decimal insure = dt.Columns.Contains("五险一金") ? getInusreFromDataRow(dt.Rows[i], "五险一金", i + 1) : 0;
+                decimal insure = dt.Columns.Contains("五险一金") ? getInsureFromDataRow(dt.Rows[i], "五险一金", i + 1) : 0;
                 decimal baseLine = dt.Columns.Contains("起征点") ? getBaseLineFromDataRow(dt.Rows[i], "起征点", i + 1) : 3500m;
                 GongZiInfo gongZiInfo = GongZiManager.Calc(pretaxWage, insure, baseLine);
                 bGongZiInfoList.Add(new BGongZiInfo(gongZiInfo) { Name = name });
@@ -100,13 +100,13 @@ namespace ObraTo.BLL {
 
             for (int i = 0; i < dt.Rows.Count; i++) {
                 string name = dt.Columns.Contains("姓名") ? dt.Rows[i]["姓名"].ToString().Trim() : "";
-                decimal afteTaxWage = getDecimalFromDataRow(dt.Rows[i], "税后工资", i + 1);
-                decimal insure = dt.Columns.Contains("五险一金") ? getInusreFromDataRow(dt.Rows[i], "五险一金", i + 1) : 0;
+                decimal afterTaxWage = getDecimalFromDataRow(dt.Rows[i], "税后工资", i + 1);
+                decimal insure = dt.Columns.Contains("五险一金") ? getInsureFromDataRow(dt.Rows[i], "五险一金", i + 1) : 0;
                 decimal baseLine = dt.Columns.Contains("起征点") ? getBaseLineFromDataRow(dt.Rows[i], "起征点", i + 1) : 3500m;
                 // Take-home pay is first turned back into pre-tax pay with the same insurance and
                 // threshold, then recalculated forward. That way the shown figures come from the
                 // normal forward formula, not from the inverse.
-                GongZiInfo gongZiInfo = GongZiManager.Calc(GongZiManager.GetIncomeByIncomeAT(afteTaxWage, insure, baseLine), insure, baseLine);
+                GongZiInfo gongZiInfo = GongZiManager.Calc(GongZiManager.GetIncomeByIncomeAT(afterTaxWage, insure, baseLine), insure, baseLine);
                 bGongZiInfoList.Add(new BGongZiInfo(gongZiInfo) { Name = name });
             }
             return bGongZiInfoList;
@@ -120,7 +120,7 @@ namespace ObraTo.BLL {
             for (int i = 0; i < dt.Rows.Count; i++) {
                 string name = dt.Columns.Contains("姓名") ? dt.Rows[i]["姓名"].ToString().Trim() : "";
                 decimal wantedTax = getDecimalFromDataRow(dt.Rows[i], "应纳税额", i + 1);
-                decimal insure = dt.Columns.Contains("五险一金") ? getInusreFromDataRow(dt.Rows[i], "五险一金", i + 1) : 0;
+                decimal insure = dt.Columns.Contains("五险一金") ? getInsureFromDataRow(dt.Rows[i], "五险一金", i + 1) : 0;
                 decimal baseLine = dt.Columns.Contains("起征点") ? getBaseLineFromDataRow(dt.Rows[i], "起征点", i + 1) : 3500m;
                 // The wanted tax is turned into the pre-tax pay that yields it, then recalculated
                 // forward with the same insurance and threshold, so Tax is what the forward

@@ -38,7 +38,7 @@ namespace ObraTo.BLL
                 string name = dt.Columns.Contains("姓名") ? dt.Rows[i]["姓名"].ToString().Trim() : "";
                 decimal pretaxWage = getDecimalFromDataRow(dt.Rows[i], "税前工资", i + 1);
                 decimal yearAward = getDecimalFromDataRow(dt.Rows[i], "税前年终奖", i + 1);
-                decimal insure = dt.Columns.Contains("五险一金") ? getInusreFromDataRow(dt.Rows[i], "五险一金", i + 1) : 0;
+                decimal insure = dt.Columns.Contains("五险一金") ? getInsureFromDataRow(dt.Rows[i], "五险一金", i + 1) : 0;
                 decimal baseLine = dt.Columns.Contains("起征点") ? getBaseLineFromDataRow(dt.Rows[i], "起征点", i + 1) : 3500m;
 
                 ObraTo.Model.BGongZiYearAwardInfo bGongZiYearAwardInfo = new ObraTo.Model.BGongZiYearAwardInfo();
@@ -102,7 +102,7 @@ namespace ObraTo.BLL
         /// Reads the insurance column. A blank cell counts as 0 so the column may be partly filled,
         /// but a negative value is rejected.
         /// </summary>
-        private static decimal getInusreFromDataRow(DataRow dr, string columnName, int rowIndex)
+        private static decimal getInsureFromDataRow(DataRow dr, string columnName, int rowIndex)
         {
             decimal decimalValue = 0;
 

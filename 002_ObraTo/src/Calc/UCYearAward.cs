@@ -324,15 +324,15 @@ namespace ObraTo.Calc
             ObraTo.Model.BYearAwardInfo model = (ObraTo.Model.BYearAwardInfo)lvDetail.SelectedItems[0].Tag;
             // FrmYearAward takes a ZaldaRel model, so each shown field is copied over by hand; a
             // field added to the calculation view must be copied here as well.
-            ZaldaRel.Model.YearAwardInfo modelParrar=new ZaldaRel.Model.YearAwardInfo();
-            modelParrar.Income = model.Income;
-            modelParrar.RankIndex = model.RankIndex;
-            modelParrar.Average = model.Average;
-            modelParrar.Rate = model.Rate;
-            modelParrar.Deduct = model.Deduct;
-            modelParrar.Tax = model.Tax;
-            modelParrar.IncomeAT = model.IncomeAT;
-            FrmYearAward frm = new FrmYearAward(modelParrar);
+            ZaldaRel.Model.YearAwardInfo yearAwardInfo=new ZaldaRel.Model.YearAwardInfo();
+            yearAwardInfo.Income = model.Income;
+            yearAwardInfo.RankIndex = model.RankIndex;
+            yearAwardInfo.Average = model.Average;
+            yearAwardInfo.Rate = model.Rate;
+            yearAwardInfo.Deduct = model.Deduct;
+            yearAwardInfo.Tax = model.Tax;
+            yearAwardInfo.IncomeAT = model.IncomeAT;
+            FrmYearAward frm = new FrmYearAward(yearAwardInfo);
             frm.ShowDialog();
         }
 

@@ -85,7 +85,7 @@ namespace ObraTo.Excel
         /// </summary>
         /// <param name="sheet"></param>
         /// <param name="dt"></param>
-        private static void createCoumns(NPOI.SS.UserModel.ISheet sheet, DataTable dt)
+        private static void createColumns(NPOI.SS.UserModel.ISheet sheet, DataTable dt)
         {
             //设置列宽
             sheet.SetColumnWidth(0, 2560);
@@ -173,7 +173,7 @@ namespace ObraTo.Excel
                 case 5://税率
                     // The rate is written as a fraction, so the percent style shows it scaled, for
                     // example 0.2 as 20%.
-                    cell.CellStyle = cellStyleHelper.BluePersent;
+                    cell.CellStyle = cellStyleHelper.BluePercent;
                     cell.SetCellValue(ExcelHelper.ValueToDouble(value));
                     break;
             }
@@ -189,7 +189,7 @@ namespace ObraTo.Excel
             // The table name names the sheet; Sheet1 is used only when that name is empty.
             NPOI.SS.UserModel.ISheet sheet = String.IsNullOrEmpty(dt.TableName) ? workbook.CreateSheet("Sheet1") : workbook.CreateSheet(dt.TableName);
 
-            createCoumns(sheet, dt);
+            createColumns(sheet, dt);
             createRows(sheet, dt, workbook);
  
             //写入文件

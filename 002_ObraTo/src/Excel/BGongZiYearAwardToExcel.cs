@@ -98,7 +98,7 @@ namespace ObraTo.Excel
   /// <summary>
   /// Widths are in 1/256 of a character, so 2560 is about 10 characters and 5120 about 20.
   /// </summary>
-  private static void createCoumns(ISheet sheet, DataTable dt)
+  private static void createColumns(ISheet sheet, DataTable dt)
   {
     sheet.SetColumnWidth(0, 2560);
     sheet.SetColumnWidth(1, 5120);
@@ -174,7 +174,7 @@ namespace ObraTo.Excel
       case 5:
       // Columns 5 and 12 are the two rates, shown as whole percentages, so 0.1 appears as 10%.
       case 12:
-        cell.CellStyle = styleHelper.RedPersent;
+        cell.CellStyle = styleHelper.RedPercent;
         cell.SetCellValue(ExcelHelper.ValueToDouble(value));
         break;
       case 16:
@@ -209,7 +209,7 @@ namespace ObraTo.Excel
         break;
       case 5:
       case 12:
-        cell.CellStyle = cellStyleHelper.BluePersent;
+        cell.CellStyle = cellStyleHelper.BluePercent;
         cell.SetCellValue(ExcelHelper.ValueToDouble(value));
         break;
       default:
@@ -229,7 +229,7 @@ namespace ObraTo.Excel
     HSSFWorkbook workbook = new HSSFWorkbook();
     // A missing table name falls back to "Sheet1" so the sheet always gets a name.
     ISheet sheet = string.IsNullOrEmpty(dt.TableName) ? workbook.CreateSheet("Sheet1") : workbook.CreateSheet(dt.TableName);
-    BGongZiYearAwardToExcel.createCoumns(sheet, dt);
+    BGongZiYearAwardToExcel.createColumns(sheet, dt);
     BGongZiYearAwardToExcel.createRows(sheet, dt, workbook);
       // FileMode.Create overwrites an existing file at the chosen path.
       using (FileStream fileStream = new FileStream(path, FileMode.Create, FileAccess.Write))

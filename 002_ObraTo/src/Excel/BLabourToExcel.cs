@@ -63,7 +63,7 @@ namespace ObraTo.Excel
     return dataTable;
   }
 
-  private static void createCoumns(ISheet sheet, DataTable dt)
+  private static void createColumns(ISheet sheet, DataTable dt)
   {
     sheet.SetColumnWidth(0, 2560);
     sheet.SetColumnWidth(1, 5120);
@@ -120,7 +120,7 @@ namespace ObraTo.Excel
         cell.SetCellValue(ExcelHelper.ValueToDouble(value));
         break;
       case 4:
-        cell.CellStyle = cellStyleHelper.BluePersent;
+        cell.CellStyle = cellStyleHelper.BluePercent;
         cell.SetCellValue(ExcelHelper.ValueToDouble(value));
         break;
     }
@@ -130,7 +130,7 @@ namespace ObraTo.Excel
   {
     HSSFWorkbook workbook = new HSSFWorkbook();
     ISheet sheet = string.IsNullOrEmpty(dt.TableName) ? workbook.CreateSheet("Sheet1") : workbook.CreateSheet(dt.TableName);
-    BLabourToExcel.createCoumns(sheet, dt);
+    BLabourToExcel.createColumns(sheet, dt);
     BLabourToExcel.createRows(sheet, dt, workbook);
       using (FileStream fileStream = new FileStream(path, FileMode.Create, FileAccess.Write))
           workbook.Write(fileStream);

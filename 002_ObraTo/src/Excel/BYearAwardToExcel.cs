@@ -67,7 +67,7 @@ namespace ObraTo.Excel
     /// <summary>
     /// Headers cover columns 0 to 9, one width for each column.
     /// </summary>
-    private static void createCoumns(ISheet sheet, DataTable dt)
+    private static void createColumns(ISheet sheet, DataTable dt)
     {
         sheet.SetColumnWidth(0, 2560);
         sheet.SetColumnWidth(1, 5120);
@@ -100,7 +100,7 @@ namespace ObraTo.Excel
                 {
                     if (colIndex == 3)
                     {
-                        cell.CellStyle = cellStyleHelper.BluePersent;
+                        cell.CellStyle = cellStyleHelper.BluePercent;
                         cell.SetCellValue(ExcelHelper.ValueToDouble(value));
                     }
                 }
@@ -145,7 +145,7 @@ namespace ObraTo.Excel
                 cell.SetCellValue(ExcelHelper.ValueToDouble(value));
                 break;
             case 3:
-                cell.CellStyle = styleHelper.RedPersent;
+                cell.CellStyle = styleHelper.RedPercent;
                 cell.SetCellValue(ExcelHelper.ValueToDouble(value));
                 break;
             case 7:
@@ -211,7 +211,7 @@ namespace ObraTo.Excel
     {
         HSSFWorkbook workbook = new HSSFWorkbook();
         ISheet sheet = string.IsNullOrEmpty(dt.TableName) ? workbook.CreateSheet("Sheet1") : workbook.CreateSheet(dt.TableName);
-        BYearAwardToExcel.createCoumns(sheet, dt);
+        BYearAwardToExcel.createColumns(sheet, dt);
         BYearAwardToExcel.createRows(sheet, dt, workbook);
         using (FileStream fileStream = new FileStream(path, FileMode.Create, FileAccess.Write))
             workbook.Write(fileStream);

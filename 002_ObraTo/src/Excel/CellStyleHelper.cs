@@ -15,10 +15,10 @@ namespace ObraTo.Excel
   private ICellStyle _doubleCellStyle;
   private ICellStyle _redStringCellStyle;
   private ICellStyle _redDoubleCellStyle;
-  private ICellStyle _redPersentCellStyle;
+  private ICellStyle _redPercentCellStyle;
   private ICellStyle _blueStringCellStyle;
   private ICellStyle _blueDoubleCellStyle;
-  private ICellStyle _bluePersentCellStyle;
+  private ICellStyle _bluePercentCellStyle;
 
   public CellStyleHelper(HSSFWorkbook workbook)
   {
@@ -35,18 +35,18 @@ namespace ObraTo.Excel
     this._redDoubleCellStyle = this._workbook.CreateCellStyle();
     this._redDoubleCellStyle.DataFormat = HSSFDataFormat.GetBuiltinFormat("#,##0.00");
     this._redDoubleCellStyle.SetFont(redFont);
-    this._redPersentCellStyle = this._workbook.CreateCellStyle();
+    this._redPercentCellStyle = this._workbook.CreateCellStyle();
     // "0%" rounds to whole percentages, so 0.025 shows as 3%.
-    this._redPersentCellStyle.DataFormat = HSSFDataFormat.GetBuiltinFormat("0%");
-    this._redPersentCellStyle.SetFont(redFont);
+    this._redPercentCellStyle.DataFormat = HSSFDataFormat.GetBuiltinFormat("0%");
+    this._redPercentCellStyle.SetFont(redFont);
     this._blueStringCellStyle = this._workbook.CreateCellStyle();
     this._blueStringCellStyle.SetFont(blueFont);
     this._blueDoubleCellStyle = this._workbook.CreateCellStyle();
     this._blueDoubleCellStyle.SetFont(blueFont);
     this._blueDoubleCellStyle.DataFormat = HSSFDataFormat.GetBuiltinFormat("#,##0.00");
-    this._bluePersentCellStyle = this._workbook.CreateCellStyle();
-    this._bluePersentCellStyle.DataFormat = HSSFDataFormat.GetBuiltinFormat("0%");
-    this._bluePersentCellStyle.SetFont(blueFont);
+    this._bluePercentCellStyle = this._workbook.CreateCellStyle();
+    this._bluePercentCellStyle.DataFormat = HSSFDataFormat.GetBuiltinFormat("0%");
+    this._bluePercentCellStyle.SetFont(blueFont);
   }
 
   public ICellStyle Double
@@ -73,11 +73,11 @@ namespace ObraTo.Excel
     }
   }
 
-  public ICellStyle RedPersent
+  public ICellStyle RedPercent
   {
     get
     {
-      return this._redPersentCellStyle;
+      return this._redPercentCellStyle;
     }
   }
 
@@ -97,11 +97,11 @@ namespace ObraTo.Excel
     }
   }
 
-  public ICellStyle BluePersent
+  public ICellStyle BluePercent
   {
     get
     {
-      return this._bluePersentCellStyle;
+      return this._bluePercentCellStyle;
     }
   }
 }

@@ -61,8 +61,8 @@ namespace ZaldaRel.BLL
             {
                 var rateDeductInfo = RateManager.GetGongZiRateDeductInfoByIncomeAT(incomeAT, baseLine);
                 // Inverts net = T − (T × rate − deduct), so T = (net − deduct) / (1 − rate).
-                decimal ca = (incomeAT - baseLine - rateDeductInfo.Deduct) / (1- rateDeductInfo.Rate);
-                income = ca +insure+ baseLine;
+                decimal taxableIncome = (incomeAT - baseLine - rateDeductInfo.Deduct) / (1- rateDeductInfo.Rate);
+                income = taxableIncome +insure+ baseLine;
             }
             else
             {
@@ -81,8 +81,8 @@ namespace ZaldaRel.BLL
               decimal income = default(decimal);
               var rateDeductInfo = RateManager.GetGongZiRateDeductInfoByTax(tax);
               // Inverts tax = T × rate − deduct.
-              decimal ca = (tax + rateDeductInfo.Deduct) / rateDeductInfo.Rate;
-              income = ca + insure + baseLine;
+              decimal taxableIncome = (tax + rateDeductInfo.Deduct) / rateDeductInfo.Rate;
+              income = taxableIncome + insure + baseLine;
 
               return income;
         }

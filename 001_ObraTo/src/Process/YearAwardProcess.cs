@@ -3,7 +3,7 @@ using ZaldaRel.Model;
 
 namespace ObraTo.Process
 {
-    public class YearAwardPocess : TaxProcess
+    public class YearAwardProcess : TaxProcess
     {
         /// <summary>
         /// Explains year-end bonus tax with the bonus alone as taxable income, as the printed note
